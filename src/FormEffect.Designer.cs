@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.DirectX.DirectSound;
-using lmCore;
+using renbeRen.lmCore;
 using lmUtility;
 using renbeRen.lmUI;
 
@@ -324,7 +324,7 @@ namespace renbeRen
 				//调整EQPanel中滤波器点的位置
 
 				lmSliderFreq2.Focused = true;
-				activeFilterIndex = 0;
+				activeFilterIndex = 1;
 				echoEffect.echoLPF = (short)cur;
 				EQPanel.UpdateFilterPoint();
 				EQPanel.UpdateDisplay();

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using lmUtility;
-using lmCore;
+using renbeRen.lmCore;
 using lmEQ;
 using renbeRen.lmUI;
 using renbeRen.lmUI.Controls;
@@ -283,14 +283,21 @@ namespace renbeRen
             // here.
             base.InitEQParams();
 
-            ActiveEQParam((int)micModule._currEQIndex);
+            ActiveEQParam(this.currEQIndex);
             
 
             UpdateEQOption();
 
             if (isActive)
             {
-                EQPanel.BindingMICModule(this.micModule);
+                if (this.currMicGroup == MICGroup.GroupA)
+                {
+                    EQPanel.BindingMICModule(this.micModule);
+                }
+                else
+                {
+                    EQPanel.BindingMICBModule(this.micBModule);
+                }
                 EQPanel.ActiveEQ(activeEQIndex);
             }
 

@@ -1,0 +1,180 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace renbeRen.lmUI.Controls
+{
+    /// <summary>
+    /// A mute switch: checked = muted.
+    /// </summary>
+    public class MuteCheckBox : CheckBox
+    {
+        public MuteCheckBox()
+        {
+            Appearance = Appearance.Button;
+            TextAlign = ContentAlignment.MiddleCenter;
+        }
+
+        public bool isMute
+        {
+            get { return Checked; }
+            set { Checked = value; }
+        }
+
+        public void RegisterCheckedChangedHandler(EventHandler h)
+        {
+            CheckedChanged += h;
+        }
+    }
+
+    public class lmComboBox : ComboBox
+    {
+    }
+
+    public enum lmLabelLayout
+    {
+        TopLeft,
+        TopCenter
+    }
+
+    /// <summary>
+    /// A panel that draws its Text as a caption at the top left or top centre.
+    /// </summary>
+    public class lmPanelWithLabel : Panel
+    {
+        private lmLabelLayout labelLayout;
+
+        public lmPanelWithLabel()
+        {
+            ResizeRedraw = true;
+        }
+
+        public lmLabelLayout LabelLayout
+        {
+            get { return labelLayout; }
+            set
+            {
+                labelLayout = value;
+                Invalidate();
+            }
+        }
+
+        [Browsable(true)]
+        [EditorBrowsable(EditorBrowsableState.Always)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                Invalidate();
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int x = 4;
+            if (labelLayout == lmLabelLayout.TopCenter)
+            {
+                x = (ClientSize.Width - TextRenderer.MeasureText(Text, Font).Width) / 2;
+            }
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Point(x, 2), ForeColor);
+        }
+    }
+
+    /// <summary>
+    /// Steps through a list of texts with "&lt;" and "&gt;". SelectedIndex and currIndex are the same;
+    /// -1 shows nothing. Every change raises SelectedIndexChanged with sender = this.
+    /// </summary>
+    public class LeftRightBox : UserControl
+    {
+        private readonly Label labelText = new Label
+        {
+            Name = "labelText",
+            Dock = DockStyle.Fill,
+            TextAlign = ContentAlignment.MiddleCenter,
+            BackColor = Color.Transparent
+        };
+        private string[] texts;
+        private int index = -1;
+
+        public event EventHandler SelectedIndexChanged;
+
+        public LeftRightBox()
+        {
+            Button btnLeft = new Button { Name = "btnLeft", Text = "<", Dock = DockStyle.Left, Width = 16 };
+            Button btnRight = new Button { Name = "btnRight", Text = ">", Dock = DockStyle.Right, Width = 16 };
+            btnLeft.Click += (s, e) =>
+            {
+                if (index > 0)
+                {
+                    SelectedIndex = index - 1;
+                }
+            };
+            btnRight.Click += (s, e) =>
+            {
+                if (texts != null && index < texts.Length - 1)
+                {
+                    SelectedIndex = index + 1;
+                }
+            };
+            Controls.AddRange(new Control[] { labelText, btnLeft, btnRight });
+            Size = new Size(80, 21);
+        }
+
+        public void BindingTextList(string[] texts)
+        {
+            this.texts = texts;
+            ShowText();
+        }
+
+        public int SelectedIndex
+        {
+            get { return index; }
+            set
+            {
+                if (value == index)
+                {
+                    return;
+                }
+                index = value;
+                ShowText();
+                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public int currIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
+
+        private void ShowText()
+        {
+            labelText.Text = texts != null && index >= 0 && index < texts.Length ? texts[index] : "";
+        }
+    }
+
+    /// <summary>
+    /// A radio button drawn as a button.
+    /// </summary>
+    public class lmRdo : RadioButton
+    {
+        public lmRdo()
+        {
+            Appearance = Appearance.Button;
+            TextAlign = ContentAlignment.MiddleCenter;
+        }
+    }
+
+    public class MICGroupARdo : lmRdo
+    {
+    }
+
+    public class MICGroupBRdo : lmRdo
+    {
+    }
+}
