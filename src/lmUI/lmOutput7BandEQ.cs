@@ -29,7 +29,7 @@ namespace renbeRen.lmUI
             BackColor = SkinManager.CurrentSkin.ThemeColor;
             ClientSize = new Size(567, 252);
 
-            lmEQParamLabel = new lmEQParamLabel { Name = "lmEQParamLabel", Location = new Point(8, 20), Size = new Size(56, 166) };
+            lmEQParamLabel = new lmEQParamLabel { Name = "lmEQParamLabel", Location = new Point(8, 18), Size = new Size(60, 186) };
             panelEQs = new lmPanelWithLabel
             {
                 Name = "panelEQs",

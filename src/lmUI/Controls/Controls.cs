@@ -105,8 +105,8 @@ namespace renbeRen.lmUI.Controls
 
         public LeftRightBox()
         {
-            Button btnLeft = new Button { Name = "btnLeft", Text = "<", Dock = DockStyle.Left, Width = 16 };
-            Button btnRight = new Button { Name = "btnRight", Text = ">", Dock = DockStyle.Right, Width = 16 };
+            Button btnLeft = NewArrow("btnLeft", DockStyle.Left);
+            Button btnRight = NewArrow("btnRight", DockStyle.Right);
             btnLeft.Click += (s, e) =>
             {
                 if (index > 0)
@@ -150,6 +150,24 @@ namespace renbeRen.lmUI.Controls
         {
             get { return SelectedIndex; }
             set { SelectedIndex = value; }
+        }
+
+        /// <summary>
+        /// A 16 px button with a painted triangle: a text arrow is clipped at this size on Mono.
+        /// </summary>
+        private static Button NewArrow(string name, DockStyle dock)
+        {
+            Button button = new Button { Name = name, Dock = dock, Width = 16 };
+            int d = dock == DockStyle.Left ? -1 : 1;
+            button.Paint += (s, e) =>
+            {
+                int x = button.Width / 2, y = button.Height / 2;
+                e.Graphics.FillPolygon(SystemBrushes.ControlText, new[]
+                {
+                    new Point(x - 2 * d, y - 4), new Point(x - 2 * d, y + 4), new Point(x + 2 * d, y)
+                });
+            };
+            return button;
         }
 
         private void ShowText()
