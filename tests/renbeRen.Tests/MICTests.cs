@@ -70,14 +70,22 @@ namespace renbeRen.Tests
                 Screens.Click(Screens.Find<MICGroupBRdo>(main, "radioGroupB"));
                 Assert.Equal(micB.BandCount, bands.Controls.Count);
                 Assert.Equal(micB.BandCount + " band EQ", Screens.Find<Control>(main, "panelEQs").Text);
+                double gainA = mic.EQs[0].gain;
+                NumericUpDown gain = Screens.Find<NumericUpDown>(Screens.Find<lmEQParam>(main, "EQ1"), "numGain");
+                string sent = Screens.DeviceOutput(() => gain.Value = gain.Value == 2m ? 3m : 2m);
+                Assert.Equal((double)gain.Value, micB.EQs[0].gain);
+                Assert.Equal(gainA, mic.EQs[0].gain);
+                Assert.Contains("module 1 band 1", sent);
 
-                // Back on the MIC screen with group B chosen, the graph still edits group B.
+                // Back on the MIC screen with group B chosen, the active band and the graph are B's.
+                mic.currEQIndex = 12;
+                micB.currEQIndex = 3;
                 Screens.Switch(main, 1);
                 Screens.Switch(main, 0);
-                int hpfA = mic.hpf;
-                main.EQPanel.MoveFilterPoint(0, micB.hpf == 1 ? 3 : 1);
-                Assert.Equal(micB.hpf == 1 ? 1 : 3, micB.hpf);
-                Assert.Equal(hpfA, mic.hpf);
+                Assert.Equal(3, main.MICForm.activeEQIndex);
+                Screens.Click(Screens.Find<lmEQParam>(main, "EQ3"));
+                Assert.Equal(2, micB.currEQIndex);
+                Assert.Equal(12, mic.currEQIndex);
 
                 Screens.Click(Screens.Find<MICGroupARdo>(main, "radioGroupA"));
                 Assert.Equal(mic.BandCount, bands.Controls.Count);
@@ -100,6 +108,17 @@ namespace renbeRen.Tests
                 Assert.Equal(0, band.gain);
                 Assert.Equal(freqIndex, band.freqIndex);
                 Assert.Equal(0m, gain.Value);
+            }
+        }
+
+        [Fact]
+        public void ClickingABandMakesItTheActiveBandOfTheGroup()
+        {
+            using (FormMain main = Screens.Open())
+            {
+                Screens.Click(Screens.Find<lmEQParam>(main, "EQ5"));
+                Assert.Equal(4, main.MICForm.activeEQIndex);
+                Assert.Equal(4, mic.currEQIndex);
             }
         }
 

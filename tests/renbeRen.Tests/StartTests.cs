@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using renbeRen.lmCore;
 using Xunit;
 
@@ -36,6 +37,21 @@ namespace renbeRen.Tests
                 Assert.False(main.MainOutputForm.isActive);
                 main.EQPanel.MoveFilterPoint(0, 3);
                 Assert.Equal(3, modules.mic.hpf);
+            }
+        }
+
+        [Fact]
+        public void SwitchingTheRTAOnOneScreenShowsItOnEveryScreen()
+        {
+            using (FormMain main = Screens.Open())
+            {
+                CheckBox effectRTA = Screens.Find<CheckBox>(main.EffectForm, "chkRTA");
+                bool on = !effectRTA.Checked;
+                Screens.Click(Screens.Find<CheckBox>(main.MICForm, "chkRTA"));
+                Assert.Equal(on, lmConfig.GetInstance().isRTAOn);
+                Assert.Equal(on, effectRTA.Checked);
+                Assert.Equal(on, Screens.Find<CheckBox>(main.SUROutputForm, "chkRTA").Checked);
+                Screens.Click(Screens.Find<CheckBox>(main.MICForm, "chkRTA"));
             }
         }
     }
