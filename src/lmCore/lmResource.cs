@@ -4,7 +4,7 @@ using lmUtility;
 namespace renbeRen.lmCore
 {
     /// <summary>
-    /// The strings of the current language, read from its language file. Reading again when the
+    /// The strings of the current language, read from its language file, and read again when the
     /// language setting changes.
     /// </summary>
     public class lmResource

@@ -83,10 +83,6 @@ namespace renbeRen.lmUI
         private void EQOptionChanged(object sender, EventArgs e)
         {
             EQOptionEventArgs args = e as EQOptionEventArgs;
-            if (args == null)
-            {
-                return;
-            }
             if (args.option == lmEQOptions.EQReset)
             {
                 output.Reset();
