@@ -102,8 +102,12 @@ namespace renbeRen.lmUI
             EQPanel.ActiveEQ(activeEQIndex);
         }
 
+        /// <summary>
+        /// A band was edited: it becomes the active band, goes to the device and the graph redraws.
+        /// </summary>
         protected void EQValueChanged(object sender, EventArgs e)
         {
+            EQParam_Enter(sender, e);
             UpdateEQ((sender as lmEQParam).EQ);
             EQPanel.UpdateAllEQPoints();
         }
