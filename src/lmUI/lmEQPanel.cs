@@ -142,10 +142,6 @@ namespace renbeRen.lmUI
 
         public void MoveFilterPoint(int filterIndex, int freqIndex)
         {
-            if (filterIndex < 0 || filterIndex >= filters.Length)
-            {
-                return;
-            }
             lmEQ.lmFPoint p = filters[filterIndex];
             freqIndex = Math.Max(p.minIndex, Math.Min(p.maxIndex, freqIndex));
             if (p.EQ.freqIndex == freqIndex)

@@ -52,10 +52,6 @@ namespace renbeRen.lmUI
         /// <summary>Shows the levels of the music module's current work selection.</summary>
         public void UpdateLevelParams()
         {
-            if (output == null)
-            {
-                return;
-            }
             int[] levels = output.levels[(int)lmModules.GetInstance().music._workSelect];
             loading = true;
             for (int i = 0; i < sliders.Length; i++)
@@ -69,7 +65,7 @@ namespace renbeRen.lmUI
         {
             int i = Array.IndexOf(sliders, sender);
             lmSliderValueEventArgs args = e as lmSliderValueEventArgs;
-            if (loading || output == null || i < 0 || args == null)
+            if (loading)
             {
                 return;
             }

@@ -63,42 +63,30 @@ namespace renbeRen.lmUI
 
         public void InitUIFormData()
         {
-            if (output == null)
-            {
-                return;
-            }
             loading = true;
             sliderHPF.currIndex = output.hpf;
             sliderLPF.currIndex = output.lpf;
             loading = false;
         }
 
-        /// <summary>A filter point was dragged in the graph: move the matching slider.</summary>
+        /// <summary>A filter point was dragged in the graph: the matching slider moves and stores it.</summary>
         public void FilterChanged(object sender, EventArgs e)
         {
             FilterChangedEventArgs args = e as FilterChangedEventArgs;
-            if (args == null || output == null)
-            {
-                return;
-            }
             if (args._fPoint.fType == lmEQ.lmFPointType.Highpass)
             {
-                _activeFilterIndex = 0;
-                output.hpf = args._fPoint.EQ.freqIndex;
-                sliderHPF.currIndex = output.hpf;
+                sliderHPF.currIndex = args._fPoint.EQ.freqIndex;
             }
             else
             {
-                _activeFilterIndex = 1;
-                output.lpf = args._fPoint.EQ.freqIndex - lmEchoEffect.EFFECT_LPF_OFFSET;
-                sliderLPF.currIndex = output.lpf;
+                sliderLPF.currIndex = args._fPoint.EQ.freqIndex - lmEchoEffect.EFFECT_LPF_OFFSET;
             }
         }
 
         private void SliderValueChanged(object sender, EventArgs e)
         {
             lmSliderValueEventArgs args = e as lmSliderValueEventArgs;
-            if (loading || output == null || args == null)
+            if (loading)
             {
                 return;
             }
