@@ -51,8 +51,8 @@ namespace renbeRen.lmUI
             };
             labelValue.Name = "labelValue";
             labelValue.Dock = DockStyle.Right;
-            labelValue.Width = 60;
             labelValue.TextAlign = ContentAlignment.MiddleLeft;
+            labelValue.FontChanged += (s, e) => FitLabel();
             Controls.Add(bar);
             Controls.Add(labelValue);
             Size = new Size(200, 22);
@@ -96,7 +96,21 @@ namespace renbeRen.lmUI
             updating = true;
             bar.SetRange(min, max);
             updating = false;
+            FitLabel();
             UpdateView();
+        }
+
+        /// <summary>
+        /// The value label is as wide as the widest value of the range; the bar takes the rest.
+        /// </summary>
+        private void FitLabel()
+        {
+            int width = 0;
+            for (int v = bar.Minimum; v <= bar.Maximum; v++)
+            {
+                width = Math.Max(width, TextRenderer.MeasureText(FormatValue(v), labelValue.Font).Width);
+            }
+            labelValue.Width = width + labelValue.Padding.Horizontal;
         }
 
         protected virtual string FormatValue(int v)

@@ -26,6 +26,12 @@ namespace renbeRen.lmUI.Controls
         {
             CheckedChanged += h;
         }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            BackColor = Checked ? Color.LightSteelBlue : Color.Transparent;
+            base.OnCheckedChanged(e);
+        }
     }
 
     public class lmComboBox : ComboBox
