@@ -261,10 +261,16 @@ namespace renbeRen
                 EQParams[i].TabIndex = 1;
             }
             // The old group's controls are cleared so that switching groups does not stack both
-            // sets in the panel.
+            // sets in the panel, and disposed so that their window handles are released.
             if (panelEQ.Controls.Count > 0)
             {
+                Control[] old = new Control[panelEQ.Controls.Count];
+                panelEQ.Controls.CopyTo(old, 0);
                 panelEQ.Controls.Clear();
+                foreach (Control c in old)
+                {
+                    c.Dispose();
+                }
             }
             panelEQ.Controls.AddRange(EQParams);
 
@@ -393,7 +399,14 @@ namespace renbeRen
 
         public void UpdateEQPanel()
         {
-            EQPanel.BindingMICModule(micModule);
+            if (this.currMicGroup == MICGroup.GroupA)
+            {
+                EQPanel.BindingMICModule(micModule);
+            }
+            else
+            {
+                EQPanel.BindingMICBModule(micBModule);
+            }
         }
 
         public void UpdateMIC()
