@@ -174,7 +174,7 @@ namespace renbeRen
 			panelEQs.Enabled = !isPass;
 		}
 
-		public override void InitUIFormData()
+		public override void InitUIFromData()
 		{
 			InitEQs();
 			base.InitEQParams();

@@ -282,7 +282,7 @@ namespace renbeRen
             base.InitEQParams();
         }
 
-        public override void InitUIFormData()
+        public override void InitUIFromData()
         {
             this.InitEQs();
             // The base version is called directly, so the EQ parameter controls are not recreated

@@ -73,18 +73,18 @@ namespace renbeRen
             if (index == 0)
             {
                 EQPanel.RegisterFilterChangeEventHandler(new EventHandler(MICForm.FilterChanged));
-                MICForm.InitUIFormData();
+                MICForm.InitUIFromData();
             }
             else if (index == 1)
             {
                 EQPanel.RegisterFilterChangeEventHandler(new EventHandler(EffectForm.FilterChanged));
-                EffectForm.InitUIFormData();
+                EffectForm.InitUIFromData();
             }
             else
             {
                 FormOutput output = index == 2 ? (FormOutput)MainOutputForm : SUROutputForm;
                 output.RegisterFilterChangedHandler(EQPanel);
-                output.InitUIFormData();
+                output.InitUIFromData();
                 output.UpdateWorkStatus();
             }
         }

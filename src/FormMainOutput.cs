@@ -65,7 +65,7 @@ namespace renbeRen
 
             // Runs after the handlers are registered, so pushing model values into the sliders and
             // mute boxes goes through the same change paths as user edits.
-            InitUIFormData();
+            InitUIFromData();
 
             LoadLanguage();
         }
@@ -127,9 +127,9 @@ namespace renbeRen
             lmOutput11.UpdateLevelParams();
         }
 
-		public void BandingPanel(lmEQPanel panel)
+		public void BindingPanel(lmEQPanel panel)
 		{
-			EQForm.BandingPanel(panel);
+			EQForm.BindingPanel(panel);
 		}
 
 		public bool isActive
@@ -138,11 +138,11 @@ namespace renbeRen
 			set{ EQForm.isActive = value ; }
 		}
 
-		public void InitUIFormData()
+		public void InitUIFromData()
 		{
-			EQForm.InitUIFormData();
-			lmOutput11.InitUIFormData();
-			lmOutput21.InitUIFormData();
+			EQForm.InitUIFromData();
+			lmOutput11.InitUIFromData();
+			lmOutput21.InitUIFromData();
 			UpdateOutputUI();
             audioRTAPanel.InitUIFromData();
         }
@@ -174,7 +174,7 @@ namespace renbeRen
 			lmOutput11.UpdateLevelParams();
             outputOption.workMode   = _music._workMode;
             outputOption.workSelect = _music._workSelect;
-            EQForm.InitUIFormData();
+            EQForm.InitUIFromData();
         }
 
 		/// <summary>

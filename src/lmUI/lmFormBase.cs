@@ -75,7 +75,7 @@ namespace renbeRen.lmUI
         {
         }
 
-        public virtual void InitUIFormData()
+        public virtual void InitUIFromData()
         {
         }
 

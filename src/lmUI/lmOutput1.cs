@@ -44,7 +44,7 @@ namespace renbeRen.lmUI
             this.output = output;
         }
 
-        public void InitUIFormData()
+        public void InitUIFromData()
         {
             UpdateLevelParams();
         }

@@ -61,7 +61,7 @@ namespace renbeRen.lmUI
             this.panel = panel;
         }
 
-        public void InitUIFormData()
+        public void InitUIFromData()
         {
             loading = true;
             sliderHPF.currIndex = output.hpf;

@@ -112,12 +112,12 @@ namespace renbeRen.lmUI
             }
         }
 
-        public void BandingPanel(lmEQPanel panel)
+        public void BindingPanel(lmEQPanel panel)
         {
             EQPanel = panel;
         }
 
-        public override void InitUIFormData()
+        public override void InitUIFromData()
         {
             base.InitEQParams();
             ActiveEQParam(output.currEQIndex);
