@@ -197,7 +197,7 @@ namespace renbeRen.lmUI
                 {
                     g.DrawString(names[i], Font, text, X(100 * Math.Pow(10, i)) - 8, r.Bottom + 3);
                 }
-                for (int db = -15; db <= 15; db += 5)
+                for (double db = -MaxDB; db <= MaxDB; db += 5)
                 {
                     g.DrawLine(db == 0 ? axis : grid, r.Left, Y(db), r.Right, Y(db));
                     g.DrawString(db.ToString(), Font, text, 2, Y(db) - 6);
