@@ -178,7 +178,7 @@ namespace renbeRen
 		{
 			InitEQs();
 			base.InitEQParams();
-			ActiveEQParam((int)echoEffect.currEQIndex);
+			ActiveEQParam(echoEffect.currEQIndex);
 			UpdateEQOption();
 			//如果窗口是激活的
 			if (isActive) 
@@ -354,7 +354,7 @@ namespace renbeRen
 
 		private void ReverbSliderValueChanged(object sender, EventArgs e)
 		{
-			lmSliderValueEventArgs arg = (e as lmSliderValueEventArgs);
+			lmSliderValueEventArgs arg = e as lmSliderValueEventArgs;
 			int cur = arg._value;
 
 			if (sender.Equals(this.lmSliderPNP3))
@@ -406,7 +406,7 @@ namespace renbeRen
 
 		private void PhaseValueChanged(object sender, EventArgs e)
 		{
-			lmPhaseValueEventArgs arg = (e as lmPhaseValueEventArgs);
+			lmPhaseValueEventArgs arg = e as lmPhaseValueEventArgs;
 			bool phase = arg._phase;
 
 			if (sender.Equals(lmSliderPNP1)) echoEffect.echoLevelPhase = phase;

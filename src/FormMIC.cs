@@ -255,8 +255,7 @@ namespace renbeRen
                 EQParams[i] = new lmEQParam();
                 // Each control sits one width plus a 6 px gap to the right of the previous one.
                 // With a width of 50, EQ3 (i = 2) lands at x = 112.
-                Point loc = new Point((EQParams[i].Width + 6) * (i), 0);
-                EQParams[i].Location = loc;
+                EQParams[i].Location = new Point((EQParams[i].Width + 6) * i, 0);
                 EQParams[i].Name = "EQ" + (i + 1).ToString();
                 EQParams[i].TabIndex = 1;
             }
@@ -333,9 +332,7 @@ namespace renbeRen
         public void EQOptionChanged(object sender, EventArgs e)
         {
             // The sender is expected to pass EQOptionEventArgs.
-            EQOptionEventArgs _e = e as EQOptionEventArgs;
-            lmEQOptions option = _e.option;
-            switch (option)
+            switch ((e as EQOptionEventArgs).option)
             {
                 case lmEQOptions.EQReset:
                     ResetEQ();
@@ -442,10 +439,7 @@ namespace renbeRen
             lmSliderFreq.Focused = true;
             this.activeFilterIndex = 0;
 
-            Double f = _e._fPoint.EQ.freq;
-            int index = _e._fPoint.EQ.freqIndex;
-
-            lmSliderFreq.currIndex = index;
+            lmSliderFreq.currIndex = _e._fPoint.EQ.freqIndex;
 
 
             if (currMicGroup == MICGroup.GroupA)

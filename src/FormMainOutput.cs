@@ -85,15 +85,15 @@ namespace renbeRen
 
 		private void SliderValueChanged(object sender , System.EventArgs e)
 		{
-			// A null or different EventArgs type makes args null, and the cast below then throws.
+			// A null or different EventArgs type makes args null, and reading its value below then throws.
 			lmSliderValueEventArgs args = e as lmSliderValueEventArgs;
 
 			// Both checks are independent. A sender that matches neither slider leaves the model
 			// unchanged.
 			if( object.Equals (sender , lmCHDelay1.lmSliderTime1) )
-				_output.leftChDelay = (int)args._value;
+				_output.leftChDelay = args._value;
 			if( object.Equals (sender , lmCHDelay1.lmSliderTime2) )
-				_output.rightChDelay = (int)args._value;
+				_output.rightChDelay = args._value;
 		}
 
 		private void EQControlModeChanged(object sender , EventArgs e)
